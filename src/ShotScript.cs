@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ShotScript : MonoBehaviour {
+
+	public bool isEnemyShot;
+}
