@@ -22,6 +22,7 @@ public static class Scene
 		Add("UI", null, typeof(UIControl));
 		Add("ButtonClick", Add("Sounds", null, typeof(Sounds)), typeof(AudioSource));
 		Add("Track01", Add("Music", null), typeof(AudioSource));
+		Add("TestButton", null, typeof(ParseScores));
 	}
 
 	public static void Main()

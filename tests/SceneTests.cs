@@ -1,3 +1,4 @@
+using Parse;
 using UnityEngine;
 using Xunit;
 
@@ -58,4 +59,13 @@ public class SceneTests
 		Assert.Equal(201, Get<Renderer>("Label").sortingOrder);
 	}
 
+	[Fact]
+	public void ParseTestSavesScoreUnderOneGuid()
+	{
+		var menu = Get<StartGameScript>("Menu");
+		menu.OnParseTest();
+		menu.OnParseTest();
+		Assert.Equal(2, ParseObject.saved.Count);
+		Assert.All(ParseObject.saved, s => Assert.Equal(new object[] { PlayerPrefs.GetString("GUID"), 100 }, s.Values));
+	}
 }
