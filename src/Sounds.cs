@@ -34,19 +34,13 @@ public sealed class Sounds : MonoBehaviour {
 	
 	public void PlaySound(string sound)
 	{
-		AudioSource soundToPlay;
-		
 		// FindChild returns null for an unknown name, and the audio access then throws.
-		soundToPlay = this.transform.FindChild (sound).audio;
-		soundToPlay.Play();
+		this.transform.FindChild (sound).audio.Play();
 	}
 	
 	public void StopSound(string sound)
 	{
-		AudioSource soundToStop;
-		
-		soundToStop = this.transform.FindChild (sound).audio;
-		soundToStop.Stop ();
+		this.transform.FindChild (sound).audio.Stop ();
 	}
 	
 }

@@ -39,17 +39,11 @@ public class StartGameScript : MonoBehaviour
 
 	public void PlaySound(string sound)
 	{
-		AudioSource soundToPlay;
-		
-		soundToPlay = this.transform.FindChild (sound).audio;
-		soundToPlay.Play();
+		this.transform.FindChild (sound).audio.Play();
 	}
 	
 	public void StopSound(string sound)
 	{
-		AudioSource soundToStop;
-		
-		soundToStop = this.transform.FindChild (sound).audio;
-		soundToStop.Stop ();
+		this.transform.FindChild (sound).audio.Stop ();
 	}
 }
